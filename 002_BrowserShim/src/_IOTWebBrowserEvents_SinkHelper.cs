@@ -1,0 +1,163 @@
+namespace BrowserShim
+{
+ using System.Runtime.InteropServices;
+
+
+ /// <summary>
+ /// Sink object the COM event source calls back on; each interface method forwards to one delegate
+ /// field, and any field left null makes that event a silent no-op.
+ /// </summary>
+ [TypeLibType(TypeLibTypeFlags.FHidden)]
+ [ClassInterface(ClassInterfaceType.None)]
+ public sealed class _IOTWebBrowserEvents_SinkHelper : _IOTWebBrowserEvents
+    {
+        /// <summary>
+        /// Connection cookie for this sink's advise; zero until a connection is made, so a nonzero
+        /// value marks a live connection.
+        /// </summary>
+        public int m_dwCookie;
+        /// <summary>
+        /// Each delegate field holds at most one handler chain; assigning replaces it, and null
+        /// means the event is ignored.
+        /// </summary>
+        public _IOTWebBrowserEvents_DocumentCompleteEventHandler m_DocumentCompleteDelegate = null;
+        public _IOTWebBrowserEvents_BeforeNavigateEventHandler m_BeforeNavigateDelegate = null;
+        public _IOTWebBrowserEvents_ProgressChangeEventHandler m_ProgressChangeDelegate = null;
+        public _IOTWebBrowserEvents_NewWindowEventHandler m_NewWindowDelegate = null;
+        public _IOTWebBrowserEvents_NavigateCompleteEventHandler m_NavigateCompleteDelegate = null;
+        public _IOTWebBrowserEvents_NavigateErrorEventHandler m_NavigateErrorDelegate = null;
+        public _IOTWebBrowserEvents_CommandStateChangeEventHandler m_CommandStateChangeDelegate = null;
+        public _IOTWebBrowserEvents_TitleChangeEventHandler m_TitleChangeDelegate = null;
+        public _IOTWebBrowserEvents_StatusTextChangeEventHandler m_StatusTextChangeDelegate = null;
+        public _IOTWebBrowserEvents_ShowContextMenuEventHandler m_ShowContextMenuDelegate = null;
+        public _IOTWebBrowserEvents_TranslateAcceleratorEventHandler m_TranslateAcceleratorDelegate = null;
+        public _IOTWebBrowserEvents_MouseOverEventHandler m_MouseOverDelegate = null;
+        public _IOTWebBrowserEvents_MouseUpEventHandler m_MouseUpDelegate = null;
+        public _IOTWebBrowserEvents_MouseDownEventHandler m_MouseDownDelegate = null;
+        /// <summary>
+        /// Internal constructor: instances come from inside this assembly, which owns the cookie
+        /// and the delegate assignments.
+        /// </summary>
+        internal _IOTWebBrowserEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+        }
+        public void DocumentComplete(object a, ref object b)
+        {
+            if (m_DocumentCompleteDelegate != null)
+                m_DocumentCompleteDelegate(a, ref b);
+            else
+                 return;
+        }
+        /// <summary>
+        /// Ref arguments are passed through to the handler, so values it writes, such as the final
+        /// bool, go back to the browser; with no handler they return unchanged.
+        /// </summary>
+        public void BeforeNavigate(object a, ref object b, ref object c, ref object d, ref object e, ref object f, ref bool g)
+        {
+            if (m_BeforeNavigateDelegate != null)
+                m_BeforeNavigateDelegate(a, ref b, ref c, ref d, ref e, ref f, ref g);
+            else
+                 return;
+        }
+        public void ProgressChange(int a, int b)
+        {
+            if (m_ProgressChangeDelegate != null)
+                m_ProgressChangeDelegate(a, b);
+            else
+                 return;
+        }
+        /// <summary>
+        /// The handler may set the bool to tell the browser how to treat the new window; without a
+        /// handler it keeps whatever value the browser sent.
+        /// </summary>
+        public void NewWindow(ref object a, ref bool b)
+        {
+            if (m_NewWindowDelegate != null)
+                m_NewWindowDelegate(ref a, ref b);
+            else
+                 return;
+        }
+        public void NavigateComplete(object a, ref object b)
+        {
+            if (m_NavigateCompleteDelegate != null)
+                m_NavigateCompleteDelegate(a, ref b);
+            else
+                 return;
+        }
+        /// <summary>
+        /// As with navigation, the handler can rewrite the ref bool, and that value reaches the
+        /// browser.
+        /// </summary>
+        public void NavigateError(object a, ref object b, ref object c, ref object d, ref bool e)
+        {
+            if (m_NavigateErrorDelegate != null)
+                m_NavigateErrorDelegate(a, ref b, ref c, ref d, ref e);
+            else
+                 return;
+        }
+        public void CommandStateChange(int a, bool b)
+        {
+            if (m_CommandStateChangeDelegate != null)
+                m_CommandStateChangeDelegate(a, b);
+            else
+                 return;
+        }
+        public void TitleChange(string a)
+        {
+            if (m_TitleChangeDelegate != null)
+                m_TitleChangeDelegate(a);
+            else
+                 return;
+        }
+        public void StatusTextChange(string a)
+        {
+            if (m_StatusTextChangeDelegate != null)
+                m_StatusTextChangeDelegate(a);
+            else
+                 return;
+        }
+        /// <summary>
+        /// The ref ints travel back to the browser after the handler runs; with no handler the
+        /// browser gets its own inputs back.
+        /// </summary>
+        public void ShowContextMenu(uint a, ref int b, ref int c, object d, object e, ref int f)
+        {
+            if (m_ShowContextMenuDelegate != null)
+                m_ShowContextMenuDelegate(a, ref b, ref c, d, e, ref f);
+            else
+                 return;
+        }
+        /// <summary>
+        /// Only the final ref int returns a value; the three uints are input only.
+        /// </summary>
+        public void TranslateAccelerator(uint a, uint b, uint c, ref int d)
+        {
+            if (m_TranslateAcceleratorDelegate != null)
+                m_TranslateAcceleratorDelegate(a, b, c, ref d);
+            else
+                 return;
+        }
+        public void MouseOver(OTEventObj a)
+        {
+            if (m_MouseOverDelegate != null)
+                m_MouseOverDelegate(a);
+            else
+                 return;
+        }
+        public void MouseUp(OTEventObj a)
+        {
+            if (m_MouseUpDelegate != null)
+                m_MouseUpDelegate(a);
+            else
+                 return;
+        }
+        public void MouseDown(OTEventObj a)
+        {
+            if (m_MouseDownDelegate != null)
+                m_MouseDownDelegate(a);
+            else
+                 return;
+        }
+    }
+}
