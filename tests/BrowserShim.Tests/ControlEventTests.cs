@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AxBrowserShim;
-using BrowserShim;
 using Xunit;
 
 namespace BrowserShim.Tests
