@@ -42,10 +42,10 @@ namespace BrowserShim
         {
             m_dwCookie = 0;
         }
-        public void DocumentComplete(object a, ref object b)
+        public void DocumentComplete(object pDisp, ref object url)
         {
             if (m_DocumentCompleteDelegate != null)
-                m_DocumentCompleteDelegate(a, ref b);
+                m_DocumentCompleteDelegate(pDisp, ref url);
             else
                  return;
         }
@@ -53,17 +53,17 @@ namespace BrowserShim
         /// Ref arguments are passed through to the handler, so values it writes, such as the final
         /// bool, go back to the browser; with no handler they return unchanged.
         /// </summary>
-        public void BeforeNavigate(object a, ref object b, ref object c, ref object d, ref object e, ref object f, ref bool g)
+        public void BeforeNavigate(object pDisp, ref object url, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers, ref bool Cancel)
         {
             if (m_BeforeNavigateDelegate != null)
-                m_BeforeNavigateDelegate(a, ref b, ref c, ref d, ref e, ref f, ref g);
+                m_BeforeNavigateDelegate(pDisp, ref url, ref Flags, ref TargetFrameName, ref PostData, ref Headers, ref Cancel);
             else
                  return;
         }
-        public void ProgressChange(int a, int b)
+        public void ProgressChange(int progress, int progressMax)
         {
             if (m_ProgressChangeDelegate != null)
-                m_ProgressChangeDelegate(a, b);
+                m_ProgressChangeDelegate(progress, progressMax);
             else
                  return;
         }
@@ -71,17 +71,17 @@ namespace BrowserShim
         /// The handler may set the bool to tell the browser how to treat the new window; without a
         /// handler it keeps whatever value the browser sent.
         /// </summary>
-        public void NewWindow(ref object a, ref bool b)
+        public void NewWindow(ref object ppDisp, ref bool Cancel)
         {
             if (m_NewWindowDelegate != null)
-                m_NewWindowDelegate(ref a, ref b);
+                m_NewWindowDelegate(ref ppDisp, ref Cancel);
             else
                  return;
         }
-        public void NavigateComplete(object a, ref object b)
+        public void NavigateComplete(object pDisp, ref object url)
         {
             if (m_NavigateCompleteDelegate != null)
-                m_NavigateCompleteDelegate(a, ref b);
+                m_NavigateCompleteDelegate(pDisp, ref url);
             else
                  return;
         }
@@ -89,31 +89,31 @@ namespace BrowserShim
         /// As with navigation, the handler can rewrite the ref bool, and that value reaches the
         /// browser.
         /// </summary>
-        public void NavigateError(object a, ref object b, ref object c, ref object d, ref bool e)
+        public void NavigateError(object pDisp, ref object url, ref object TargetFrameName, ref object StatusCode, ref bool Cancel)
         {
             if (m_NavigateErrorDelegate != null)
-                m_NavigateErrorDelegate(a, ref b, ref c, ref d, ref e);
+                m_NavigateErrorDelegate(pDisp, ref url, ref TargetFrameName, ref StatusCode, ref Cancel);
             else
                  return;
         }
-        public void CommandStateChange(int a, bool b)
+        public void CommandStateChange(int command, bool enable)
         {
             if (m_CommandStateChangeDelegate != null)
-                m_CommandStateChangeDelegate(a, b);
+                m_CommandStateChangeDelegate(command, enable);
             else
                  return;
         }
-        public void TitleChange(string a)
+        public void TitleChange(string Text)
         {
             if (m_TitleChangeDelegate != null)
-                m_TitleChangeDelegate(a);
+                m_TitleChangeDelegate(Text);
             else
                  return;
         }
-        public void StatusTextChange(string a)
+        public void StatusTextChange(string Text)
         {
             if (m_StatusTextChangeDelegate != null)
-                m_StatusTextChangeDelegate(a);
+                m_StatusTextChangeDelegate(Text);
             else
                  return;
         }
@@ -121,41 +121,41 @@ namespace BrowserShim
         /// The ref ints travel back to the browser after the handler runs; with no handler the
         /// browser gets its own inputs back.
         /// </summary>
-        public void ShowContextMenu(uint a, ref int b, ref int c, object d, object e, ref int f)
+        public void ShowContextMenu(uint dwID, ref int x, ref int y, object pcmdtReserved, object pdispReserved, ref int result)
         {
             if (m_ShowContextMenuDelegate != null)
-                m_ShowContextMenuDelegate(a, ref b, ref c, d, e, ref f);
+                m_ShowContextMenuDelegate(dwID, ref x, ref y, pcmdtReserved, pdispReserved, ref result);
             else
                  return;
         }
         /// <summary>
         /// Only the final ref int returns a value; the three uints are input only.
         /// </summary>
-        public void TranslateAccelerator(uint a, uint b, uint c, ref int d)
+        public void TranslateAccelerator(uint message, uint wParam, uint lParam, ref int result)
         {
             if (m_TranslateAcceleratorDelegate != null)
-                m_TranslateAcceleratorDelegate(a, b, c, ref d);
+                m_TranslateAcceleratorDelegate(message, wParam, lParam, ref result);
             else
                  return;
         }
-        public void MouseOver(OTEventObj a)
+        public void MouseOver(OTEventObj pEvtObj)
         {
             if (m_MouseOverDelegate != null)
-                m_MouseOverDelegate(a);
+                m_MouseOverDelegate(pEvtObj);
             else
                  return;
         }
-        public void MouseUp(OTEventObj a)
+        public void MouseUp(OTEventObj pEvtObj)
         {
             if (m_MouseUpDelegate != null)
-                m_MouseUpDelegate(a);
+                m_MouseUpDelegate(pEvtObj);
             else
                  return;
         }
-        public void MouseDown(OTEventObj a)
+        public void MouseDown(OTEventObj pEvtObj)
         {
             if (m_MouseDownDelegate != null)
-                m_MouseDownDelegate(a);
+                m_MouseDownDelegate(pEvtObj);
             else
                  return;
         }
