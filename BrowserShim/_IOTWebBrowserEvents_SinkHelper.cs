@@ -46,8 +46,6 @@ namespace BrowserShim
         {
             if (m_DocumentCompleteDelegate != null)
                 m_DocumentCompleteDelegate(pDisp, ref url);
-            else
-                 return;
         }
         /// <summary>
         /// Ref arguments are passed through to the handler, so values it writes, such as the final
@@ -57,15 +55,11 @@ namespace BrowserShim
         {
             if (m_BeforeNavigateDelegate != null)
                 m_BeforeNavigateDelegate(pDisp, ref url, ref Flags, ref TargetFrameName, ref PostData, ref Headers, ref Cancel);
-            else
-                 return;
         }
         public void ProgressChange(int progress, int progressMax)
         {
             if (m_ProgressChangeDelegate != null)
                 m_ProgressChangeDelegate(progress, progressMax);
-            else
-                 return;
         }
         /// <summary>
         /// The handler may set the bool to tell the browser how to treat the new window; without a
@@ -75,15 +69,11 @@ namespace BrowserShim
         {
             if (m_NewWindowDelegate != null)
                 m_NewWindowDelegate(ref ppDisp, ref Cancel);
-            else
-                 return;
         }
         public void NavigateComplete(object pDisp, ref object url)
         {
             if (m_NavigateCompleteDelegate != null)
                 m_NavigateCompleteDelegate(pDisp, ref url);
-            else
-                 return;
         }
         /// <summary>
         /// As with navigation, the handler can rewrite the ref bool, and that value reaches the
@@ -93,29 +83,21 @@ namespace BrowserShim
         {
             if (m_NavigateErrorDelegate != null)
                 m_NavigateErrorDelegate(pDisp, ref url, ref TargetFrameName, ref StatusCode, ref Cancel);
-            else
-                 return;
         }
         public void CommandStateChange(int command, bool enable)
         {
             if (m_CommandStateChangeDelegate != null)
                 m_CommandStateChangeDelegate(command, enable);
-            else
-                 return;
         }
         public void TitleChange(string Text)
         {
             if (m_TitleChangeDelegate != null)
                 m_TitleChangeDelegate(Text);
-            else
-                 return;
         }
         public void StatusTextChange(string Text)
         {
             if (m_StatusTextChangeDelegate != null)
                 m_StatusTextChangeDelegate(Text);
-            else
-                 return;
         }
         /// <summary>
         /// The ref ints travel back to the browser after the handler runs; with no handler the
@@ -125,8 +107,6 @@ namespace BrowserShim
         {
             if (m_ShowContextMenuDelegate != null)
                 m_ShowContextMenuDelegate(dwID, ref x, ref y, pcmdtReserved, pdispReserved, ref result);
-            else
-                 return;
         }
         /// <summary>
         /// Only the final ref int returns a value; the three uints are input only.
@@ -135,29 +115,21 @@ namespace BrowserShim
         {
             if (m_TranslateAcceleratorDelegate != null)
                 m_TranslateAcceleratorDelegate(message, wParam, lParam, ref result);
-            else
-                 return;
         }
         public void MouseOver(OTEventObj pEvtObj)
         {
             if (m_MouseOverDelegate != null)
                 m_MouseOverDelegate(pEvtObj);
-            else
-                 return;
         }
         public void MouseUp(OTEventObj pEvtObj)
         {
             if (m_MouseUpDelegate != null)
                 m_MouseUpDelegate(pEvtObj);
-            else
-                 return;
         }
         public void MouseDown(OTEventObj pEvtObj)
         {
             if (m_MouseDownDelegate != null)
                 m_MouseDownDelegate(pEvtObj);
-            else
-                 return;
         }
     }
 }
