@@ -9,9 +9,9 @@ using Xunit;
 namespace BrowserShim.Tests
 {
     /// <summary>
-    /// Each job of the control, through a real AxOTWebBrowser with the stand-in control attached.
+    /// What the control does, through a real AxOTWebBrowser with the stand-in control attached.
     /// </summary>
-    public class ControlJobTests
+    public class AttachedControlTests
     {
         private static AxOTWebBrowser Attach(out OTWebBrowserStandIn control)
         {
